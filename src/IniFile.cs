@@ -91,10 +91,11 @@ namespace SyncSDK_Demo
             foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
             {
                 string name = SectionName(line);
+                KeyValuePair<string, string>? entry = Entry(line);
                 if (name != null)
                     current = name;
-                else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && Entry(line).HasValue)
-                    entries.Add(Entry(line).Value);
+                else if (entry.HasValue && string.Equals(current, section, StringComparison.OrdinalIgnoreCase))
+                    entries.Add(entry.Value);
             }
             return entries;
         }
