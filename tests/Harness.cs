@@ -14,7 +14,8 @@ namespace SyncSDK_Demo.Tests
     /// <summary>
     /// Runs Form1 in a temporary working directory that holds copies of the build's Config/ and
     /// Language/ folders, so the stand-in scale keeps its Device folder there too. A watcher thread
-    /// closes every message box the form opens and keeps its text.
+    /// closes every message box the form opens (Mono's MessageBoxForm, whose text is its internal
+    /// UIAMessage) and keeps its text.
     /// </summary>
     sealed class Harness : IDisposable
     {
