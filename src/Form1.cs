@@ -204,9 +204,16 @@ namespace SyncSDK_Demo
         /// </summary>
         UInt32 DownLoadState = 0;
 
+        /// <summary>
+        /// OnProgressEvent as handed to the non-blocking tasks. The library calls it until a task
+        /// ends, long after the helper that started it has returned, so the form keeps it alive.
+        /// </summary>
+        readonly TASSDKOnProgressEvent OnProgressEventDelegate;
+
         public Form1()
         {
             InitializeComponent();
+            OnProgressEventDelegate = new TASSDKOnProgressEvent(OnProgressEvent);
             // Runs before Form1_Load initializes the library. Only ini files are read here, so no
             // SDK call is involved.
             loadConfig();
@@ -221,6 +228,7 @@ namespace SyncSDK_Demo
         {
             int i;
             String[] sIP;
+            UInt32 octet;
 
             UInt32 relt = 0;
 
@@ -231,8 +239,8 @@ namespace SyncSDK_Demo
 
             for (i = 0; i < sIP.Length; i += 1)
             {
-                if ((Convert.ToUInt32(sIP[i]) >= 0) &&
-                    (Convert.ToUInt32(sIP[i]) <= 255))
+                if (UInt32.TryParse(sIP[i], out octet) &&
+                    (octet <= 255))
                 {
                     // Octet i is shifted left by (3 - i) * 8 bits: 24, 16, 8, then 0.
                     relt += Convert.ToUInt32(Convert.ToUInt32(sIP[i]) << ((3 - i) * 8));
@@ -440,6 +448,7 @@ namespace SyncSDK_Demo
                     // during that wait and leaves the last status code in DownLoadState, which the
                     // switch below reads.
                     SDK_WaitForTask(SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, getFilePathCase(Datatypes), pOnProgressEvent, null));
+                    GC.KeepAlive(pOnProgressEvent);
                     switch (DownLoadState)
                     {
                         case SDK_Err_Success:
@@ -452,7 +461,7 @@ namespace SyncSDK_Demo
                 }
                 else
                 {
-                    TASSDKOnProgressEvent pOnProgressEvent = new TASSDKOnProgressEvent(OnProgressEvent);
+                    TASSDKOnProgressEvent pOnProgressEvent = OnProgressEventDelegate;
                     SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, getFilePathCase(Datatypes), pOnProgressEvent, null);
                 }
             }
@@ -473,7 +482,7 @@ namespace SyncSDK_Demo
 
             {
 
-                TASSDKOnProgressEvent pOnProgressEvent = new TASSDKOnProgressEvent(OnProgressEvent);
+                TASSDKOnProgressEvent pOnProgressEvent = OnProgressEventDelegate;
                 SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, getFilePathCase(Datatypes), pOnProgressEvent, null);
             }
         }
@@ -491,7 +500,7 @@ namespace SyncSDK_Demo
             DeviceInfo = new TASSDKDeviceInfo();
             if (SDK_GetDevicesInfo(Addr, ref DeviceInfo))
             {
-                TASSDKOnProgressEvent pOnProgressEvent = new TASSDKOnProgressEvent(OnProgressEvent);
+                TASSDKOnProgressEvent pOnProgressEvent = OnProgressEventDelegate;
                 SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, FileName, pOnProgressEvent, null);
             }
         }
@@ -702,6 +711,7 @@ namespace SyncSDK_Demo
             if (SDK_GetDevicesInfo(Addr, ref DeviceInfo))
             {
                 i = SDK_GetOnePLUA(DeviceInfo.Addr, LFCode, InFilename);
+                if (i != SDK_Err_Success) MessageBox.Show("error code:" + i);
             }
         }
 
@@ -721,6 +731,7 @@ namespace SyncSDK_Demo
             if (SDK_GetDevicesInfo(Addr, ref DeviceInfo))
             {
                 i = SDK_GetGroupPLUA(DeviceInfo.Addr, InFilenameName, OutfilefileName);
+                if (i != SDK_Err_Success) MessageBox.Show("error code:" + i);
             }
         }
 

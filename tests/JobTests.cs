@@ -115,6 +115,16 @@ namespace SyncSDK_Demo.Tests
                 ProgressBar progress = (ProgressBar)Harness.Find(form, "pbProgress");
                 Assert.Equal(3, progress.Maximum);
                 Assert.Equal(3, progress.Value);
+
+                // A pipe holds the next task until a collection has run: the report still comes.
+                File.Delete(h.PathOf("DefaultLabel.lbl"));
+                System.Diagnostics.Process.Start("mkfifo", h.PathOf("DefaultLabel.lbl")).WaitForExit();
+                h.Click("BtLabelBackGround");
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                GC.Collect();
+                File.OpenWrite(h.PathOf("DefaultLabel.lbl")).Close();
+                Assert.Equal(new[] { "Complete, Total: 0" }, h.Messages(1));
             }
         }
 
