@@ -243,7 +243,7 @@ namespace SyncSDK_Demo
                     (octet <= 255))
                 {
                     // Octet i is shifted left by (3 - i) * 8 bits: 24, 16, 8, then 0.
-                    relt += Convert.ToUInt32(Convert.ToUInt32(sIP[i]) << ((3 - i) * 8));
+                    relt += octet << ((3 - i) * 8);
                     continue;
                 }
                 else return relt;
