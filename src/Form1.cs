@@ -345,9 +345,7 @@ namespace SyncSDK_Demo
             // This is the process working directory, not the executable folder. Every data file,
             // config path and language path is built from it, so starting the tool from another
             // directory changes all of them.
-            String temp = Environment.CurrentDirectory;
-
-            return temp;
+            return Environment.CurrentDirectory;
         }
 
 
@@ -361,7 +359,7 @@ namespace SyncSDK_Demo
             switch (ADataType)
             {
                 case Sync_DataType_PLU:
-                    temp += ("\\PLU.txt");
+                    temp += "\\PLU.txt";
                     break;
                 case Sync_DataType_Department:
                     temp += "\\Department.txt";
@@ -379,16 +377,16 @@ namespace SyncSDK_Demo
                     temp += "\\Note1.txt";
                     break;
                 case Sync_DataType_Note2:
-                    temp += "\\Note2.txt"; ;
+                    temp += "\\Note2.txt";
                     break;
                 case Sync_DataType_Note3:
-                    temp += "\\Note3.txt"; ;
+                    temp += "\\Note3.txt";
                     break;
                 case Sync_DataType_Note4:
-                    temp += "\\Note4.txt"; ;
+                    temp += "\\Note4.txt";
                     break;
                 case Sync_DataType_SystemOptions:
-                    temp += "\\SystemOptions.txt"; ;
+                    temp += "\\SystemOptions.txt";
                     break;
                 case Sync_DataType_Time:
                     temp += "\\PLU.txt";//时间同步数据是做实验用放在这里了
@@ -396,13 +394,13 @@ namespace SyncSDK_Demo
                 // All three label types share one file, so downloading one overwrites what another
                 // wrote.
                 case Sync_DataType_Label:
-                    temp += "\\DefaultLabel.lbl"; ;
+                    temp += "\\DefaultLabel.lbl";
                     break;
                 case Sync_DataType_LabelBackGround:
-                    temp += "\\DefaultLabel.lbl"; ;
+                    temp += "\\DefaultLabel.lbl";
                     break;
                 case Sync_DataType_LabelFile:
-                    temp += "\\DefaultLabel.lbl"; ;
+                    temp += "\\DefaultLabel.lbl";
                     break;
 
                 // Header, footer, advertisement and any type not listed return the bare directory
@@ -425,7 +423,6 @@ namespace SyncSDK_Demo
         public void setFilesAction(UInt32 Datatypes, UInt32 Actiontypes)
         {
             UInt32 Addr;
-            UInt32 DataType = Convert.ToUInt32(Datatypes);
             TASSDKDeviceInfo DeviceInfo;
             Addr = MakeHostToDWord(tbDeviceIP.Text);
 
@@ -443,11 +440,11 @@ namespace SyncSDK_Demo
                     TASSDKOnProgressEvent pOnProgressEvent = new TASSDKOnProgressEvent(OnProgressEvent_WaitFor);
                     // Reset so the switch below sees the code stored for this task, not one left
                     // over from an earlier task.
-                    DownLoadState = 0;
+                    DownLoadState = SDK_Err_Success;
                     // SDK_WaitForTask blocks the UI thread until the task ends. The callback runs
                     // during that wait and leaves the last status code in DownLoadState, which the
                     // switch below reads.
-                    SDK_WaitForTask(SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, getFilePathCase(Datatypes), pOnProgressEvent, null));
+                    SDK_WaitForTask(SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, Datatypes, getFilePathCase(Datatypes), pOnProgressEvent, null));
                     GC.KeepAlive(pOnProgressEvent);
                     switch (DownLoadState)
                     {
@@ -461,8 +458,7 @@ namespace SyncSDK_Demo
                 }
                 else
                 {
-                    TASSDKOnProgressEvent pOnProgressEvent = OnProgressEventDelegate;
-                    SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, getFilePathCase(Datatypes), pOnProgressEvent, null);
+                    SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, Datatypes, getFilePathCase(Datatypes), OnProgressEventDelegate, null);
                 }
             }
         }
@@ -473,7 +469,6 @@ namespace SyncSDK_Demo
         public void setFilesActionBeiwen(UInt32 Datatypes, UInt32 Actiontypes)
         {
             UInt32 Addr;
-            UInt32 DataType = Convert.ToUInt32(Datatypes);
             TASSDKDeviceInfo DeviceInfo;
             Addr = MakeHostToDWord(tbDeviceIP.Text);
 
@@ -482,8 +477,7 @@ namespace SyncSDK_Demo
 
             {
 
-                TASSDKOnProgressEvent pOnProgressEvent = OnProgressEventDelegate;
-                SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, getFilePathCase(Datatypes), pOnProgressEvent, null);
+                SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, Datatypes, getFilePathCase(Datatypes), OnProgressEventDelegate, null);
             }
         }
         /// <summary>
@@ -492,7 +486,6 @@ namespace SyncSDK_Demo
         public void setFilesActionBeiwents(UInt32 Datatypes, UInt32 Actiontypes)
         {
             UInt32 Addr;
-            UInt32 DataType = Convert.ToUInt32(Datatypes);
             TASSDKDeviceInfo DeviceInfo;
             Addr = MakeHostToDWord(tbDeviceIP.Text);
 
@@ -500,8 +493,7 @@ namespace SyncSDK_Demo
             DeviceInfo = new TASSDKDeviceInfo();
             if (SDK_GetDevicesInfo(Addr, ref DeviceInfo))
             {
-                TASSDKOnProgressEvent pOnProgressEvent = OnProgressEventDelegate;
-                SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, DataType, FileName, pOnProgressEvent, null);
+                SDK_ExecTaskA(DeviceInfo.Addr, Actiontypes, Datatypes, FileName, OnProgressEventDelegate, null);
             }
         }
         private void BtPlu_Click(object sender, EventArgs e)
