@@ -691,7 +691,7 @@ namespace SyncSDK_Demo
 
         private void btnUpOnePLU_Click(object sender, EventArgs e)
         {
-            String InFilename = getCurrentFileDir() + "\\OnePLU.txt";
+            String OutFileName = getCurrentFileDir() + "\\OnePLU.txt";
             UInt32 Addr;
             TASSDKDeviceInfo DeviceInfo;
             // The LF code is fixed. The result goes to OnePLU.txt in the working directory.
@@ -702,7 +702,7 @@ namespace SyncSDK_Demo
             DeviceInfo = new TASSDKDeviceInfo();
             if (SDK_GetDevicesInfo(Addr, ref DeviceInfo))
             {
-                i = SDK_GetOnePLUA(DeviceInfo.Addr, LFCode, InFilename);
+                i = SDK_GetOnePLUA(DeviceInfo.Addr, LFCode, OutFileName);
                 if (i != SDK_Err_Success) MessageBox.Show("error code:" + i);
             }
         }
@@ -711,8 +711,8 @@ namespace SyncSDK_Demo
         {
             // Both files sit in the working directory. InFileName.txt is the input and
             // GroupPLU.txt is the output passed to the library.
-            String OutfilefileName = getCurrentFileDir() + "\\GroupPLU.txt";
-            String InFilenameName = getCurrentFileDir() + "\\InFileName.txt";
+            String OutFileName = getCurrentFileDir() + "\\GroupPLU.txt";
+            String InFileName = getCurrentFileDir() + "\\InFileName.txt";
             UInt32 Addr;
             TASSDKDeviceInfo DeviceInfo;
 
@@ -722,7 +722,7 @@ namespace SyncSDK_Demo
             DeviceInfo = new TASSDKDeviceInfo();
             if (SDK_GetDevicesInfo(Addr, ref DeviceInfo))
             {
-                i = SDK_GetGroupPLUA(DeviceInfo.Addr, InFilenameName, OutfilefileName);
+                i = SDK_GetGroupPLUA(DeviceInfo.Addr, InFileName, OutFileName);
                 if (i != SDK_Err_Success) MessageBox.Show("error code:" + i);
             }
         }
@@ -819,10 +819,10 @@ namespace SyncSDK_Demo
                 return;
 
             IniFile iniFile = new IniFile(ini_ConfigFilePath);
-            string shownDigits = iniFile.ReadValue("Config", "LangCode");
+            string langCode = iniFile.ReadValue("Config", "LangCode");
 
             // A code with no matching file falls back to English.
-            loadLanguage(shownDigits);
+            loadLanguage(langCode);
             //加载语言
             List<string> languages = iniFile.ReadAllValuesInSection("SupportLanguages");
             //添加languages到combobox
@@ -830,7 +830,7 @@ namespace SyncSDK_Demo
             // Selects the first entry equal to the saved code. With no match, nothing is selected.
             foreach (var item in comboBox1.Items)
             {
-                if (item.ToString() == shownDigits)
+                if (item.ToString() == langCode)
                 {
                     comboBox1.SelectedItem = item;
                     break;

@@ -6,7 +6,7 @@ using Xunit;
 namespace SyncSDK_Demo.Tests
 {
     /// <summary>
-    /// The device jobs of shared/JOBS.md, clicked on Form1 with the stand-in scale at 127.0.0.1.
+    /// The device tasks of Form1, clicked on its buttons with the stand-in scale at 127.0.0.1.
     /// </summary>
     public class JobTests
     {
